@@ -1,0 +1,20 @@
+/*
+ * Loads the "EXITscreen" scene when Escape is pressed.
+ */
+using UnityEngine;
+
+public class ExitGame : MonoBehaviour 
+{
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	void FixedUpdate()
+	{
+		if(Input.GetKeyDown(KeyCode.Escape))
+		{
+			Application.LoadLevel("EXITscreen");
+		}
+	}
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class LoadMenu : MonoBehaviour {
+
+	void FixedUpdate () 
+	{
+		if (Input.GetKeyDown (KeyCode.Escape)) 
+		{
+			Application.LoadLevel("Menue");
+		}
+
+	}
+	
+ void OnTriggerEnter(Collider other) 
+	{
+		if (other.gameObject.tag == "Ground")
+			
+		{
+			Application.LoadLevel("Menue");
+			
+		}
+		if (other.gameObject.tag == "Window")
+			
+		{
+			Application.LoadLevel("Menue");
+			
+		}
+		
+	}
+}
