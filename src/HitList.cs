@@ -189,7 +189,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA1done=true;
 		}
-		if(AAA==0)
+		if(AAA1==0)
 		{
 			AAA1done=false;
 		}
@@ -197,7 +197,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA2done=true;
 		}
-		if(AAA==0)
+		if(AAA2==0)
 		{
 			AAA2done=false;
 		}
@@ -205,7 +205,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA3done=true;
 		}
-		if(AAA==0)
+		if(AAA3==0)
 		{
 			AAA3done=false;
 		}
@@ -213,7 +213,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA4done=true;
 		}
-		if(AAA==0)
+		if(AAA4==0)
 		{
 			AAA4done=false;
 		}
@@ -221,7 +221,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA5done=true;
 		}
-		if(AAA==0)
+		if(AAA5==0)
 		{
 			AAA5done=false;
 		}
@@ -229,7 +229,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA6done=true;
 		}
-		if(AAA==0)
+		if(AAA6==0)
 		{
 			AAA6done=false;
 		}
@@ -237,7 +237,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA7done=true;
 		}
-		if(AAA==0)
+		if(AAA7==0)
 		{
 			AAA7done=false;
 		}
@@ -245,7 +245,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA8done=true;
 		}
-		if(AAA==0)
+		if(AAA8==0)
 		{
 			AAA8done=false;
 		}
@@ -253,7 +253,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA9done=true;
 		}
-		if(AAA==0)
+		if(AAA9==0)
 		{
 			AAA9done=false;
 		}
@@ -262,7 +262,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA10done=true;
 		}
-		if(AAA==0)
+		if(AAA10==0)
 		{
 			AAA10done=false;
 		}
@@ -270,7 +270,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA11done=true;
 		}
-		if(AAA==0)
+		if(AAA11==0)
 		{
 			AAA11done=false;
 		}
@@ -278,7 +278,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA12done=true;
 		}
-		if(AAA==0)
+		if(AAA12==0)
 		{
 			AAA12done=false;
 		}
@@ -286,7 +286,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA13done=true;
 		}
-		if(AAA==0)
+		if(AAA13==0)
 		{
 			AAA13done=false;
 		}
@@ -294,7 +294,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA14done=true;
 		}
-		if(AAA==0)
+		if(AAA14==0)
 		{
 			AAA14done=false;
 		}
@@ -302,7 +302,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA15done=true;
 		}
-		if(AAA==0)
+		if(AAA15==0)
 		{
 			AAA15done=false;
 		}
@@ -310,7 +310,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA16done=true;
 		}
-		if(AAA==0)
+		if(AAA16==0)
 		{
 			AAA16done=false;
 		}
@@ -318,7 +318,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA17done=true;
 		}
-		if(AAA==0)
+		if(AAA17==0)
 		{
 			AAA17done=false;
 		}
@@ -326,7 +326,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA18done=true;
 		}
-		if(AAA==0)
+		if(AAA18==0)
 		{
 			AAA18done=false;
 		}
@@ -334,7 +334,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA19done=true;
 		}
-		if(AAA==0)
+		if(AAA19==0)
 		{
 			AAA19done=false;
 		}
@@ -342,7 +342,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA20done=true;
 		}
-		if(AAA==0)
+		if(AAA20==0)
 		{
 			AAA20done=false;
 		}
@@ -350,7 +350,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA21done=true;
 		}
-		if(AAA==0)
+		if(AAA21==0)
 		{
 			AAA21done=false;
 		}
@@ -358,7 +358,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA22done=true;
 		}
-		if(AAA==0)
+		if(AAA22==0)
 		{
 			AAA22done=false;
 		}
@@ -366,7 +366,7 @@ public class HitList : MonoBehaviour {
 		{
 			AAA23done=true;
 		}
-		if(AAA==0)
+		if(AAA23==0)
 		{
 			AAA23done=false;
 		}
