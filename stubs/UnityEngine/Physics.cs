@@ -78,13 +78,13 @@ namespace UnityEngine
 		internal virtual Vector3 Center { get { return Vector3.zero; } }
 		internal virtual Vector3 Size { get { return Vector3.one; } }
 
-		// Distance along the ray to the box, or -1 when the ray misses it.
+		// Distance along the ray to the box, or -1 when the ray misses it or starts inside it.
 		internal float Cast(Ray ray)
 		{
 			Quaternion inverse = Quaternion.Inverse(transform.rotation);
 			Vector3 o = inverse * (ray.origin - transform.position) - Center, d = inverse * ray.direction;
 			Vector3 half = Size / 2;
-			float near = 0f, far = float.PositiveInfinity;
+			float near = float.NegativeInfinity, far = float.PositiveInfinity;
 			float[] os = { o.x, o.y, o.z }, ds = { d.x, d.y, d.z }, hs = { half.x, half.y, half.z };
 			for (int i = 0; i < 3; i++)
 			{
@@ -98,7 +98,7 @@ namespace UnityEngine
 				far = Math.Min(far, Math.Max(t1, t2));
 				if (near > far) return -1;
 			}
-			return near;
+			return near < 0 ? -1 : near;
 		}
 
 		internal bool Touches(Vector3 point, float radius)
