@@ -1,15 +1,45 @@
+using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The engine stand-in holds one scene at a time, so the tests run one after another.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// Each test starts the game afresh: an empty scene, no saves, the clock at zero.
+// Each test starts the game afresh: an empty scene, no saves, the clock at zero, and the scripts'
+// static counters and flags at their defaults.
 public abstract class HostTest
 {
     protected HostTest()
     {
         Host.Reset();
+        foreach (System.Type type in typeof(Pointcontrol).Assembly.GetTypes())
+        {
+            foreach (FieldInfo f in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (!f.IsLiteral && !f.IsInitOnly) f.SetValue(null, f.FieldType.IsValueType ? System.Activator.CreateInstance(f.FieldType) : null);
+            }
+        }
+    }
+
+    // An object carrying a collider with the given tag, to be delivered as a contact.
+    protected static GameObject Tagged(string tag)
+    {
+        return Scene.Object(tag, tag);
+    }
+
+    protected static int Count(string tag)
+    {
+        return GameObject.FindGameObjectsWithTag(tag).Length;
+    }
+
+    // The texts that show messages, as the main level holds them; returns DisplayText.
+    protected static Text Popups()
+    {
+        Text display = Scene.Text("DisplayText");
+        Scene.Add<TextPopUpBig2>("DisplayText2", null, Scene.Text("DisplayText2").gameObject);
+        Scene.Add<TextPopUpBig>("Crawlspace", t => { t.Distext1 = display.gameObject; t.Distext2 = Scene.Text("DisplayShadow").gameObject; });
+        return display;
     }
 
     // An object with a collider under the screen's centre, in front of Scene.Camera.
