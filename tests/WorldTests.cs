@@ -331,9 +331,9 @@ public class WorldTests : HostTest
         Host.TriggerEnter(turret.gameObject, enemy);
         Host.TriggerEnter(ship.gameObject, scud);
         Host.Run(0.1f);
-        Assert.Equal(Vector3.right, turret.aimtilt.forward);
+        Assert.Equal(Vector3.right, turret.aimtilt.rotation * Vector3.forward);
         Assert.Equal(90f, turret.basepan.eulerAngles.y, 1);
-        Assert.Equal(Vector3.up, ship.aimtilt.forward);
+        Assert.Equal(Vector3.up, ship.aimtilt.rotation * Vector3.forward);
 
         Host.TriggerExit(turret.gameObject, enemy);
         Host.TriggerExit(ship.gameObject, scud);

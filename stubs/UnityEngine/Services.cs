@@ -17,7 +17,7 @@ namespace UnityEngine
 		public const float fixedDeltaTime = 0.02f;
 	}
 
-	public enum KeyCode { None = 0, Escape = 27 }
+	public enum KeyCode { Escape = 27 }
 
 	// Read by the scripts during a frame; the host sets it (Host.cs) and clears the presses after it.
 	public static class Input
@@ -43,7 +43,6 @@ namespace UnityEngine
 		public static int GetInt(string key) { return values.TryGetValue(key, out object v) && v is int i ? i : 0; }
 		public static float GetFloat(string key) { return values.TryGetValue(key, out object v) && v is float f ? f : 0f; }
 		public static string GetString(string key) { return values.TryGetValue(key, out object v) && v is string s ? s : ""; }
-		public static bool HasKey(string key) { return values.ContainsKey(key); }
 		public static void DeleteAll() { values.Clear(); }
 	}
 

@@ -1,6 +1,7 @@
 /*
  * Stand-in for Unity's UI (not Unity's code): texts, images, the input field and its end-of-edit
- * event, with only the members the game's scripts call. Nothing is drawn; fades set their end alpha.
+ * event, with only the members the game's scripts call. Nothing is drawn, so alphas and fades
+ * change nothing.
  */
 using System.Collections.Generic;
 using UnityEngine.Events;
@@ -9,9 +10,7 @@ namespace UnityEngine
 {
 	public class CanvasRenderer : Component
 	{
-		float alpha = 1f;
-		public void SetAlpha(float alpha) { this.alpha = alpha; }
-		public float GetAlpha() { return alpha; }
+		public void SetAlpha(float alpha) { }
 	}
 }
 
@@ -31,11 +30,7 @@ namespace UnityEngine.UI
 {
 	public class Graphic : MonoBehaviour
 	{
-		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale)
-		{
-			CanvasRenderer canvasRenderer = GetComponent<CanvasRenderer>();
-			if (canvasRenderer != null) canvasRenderer.SetAlpha(alpha);
-		}
+		public void CrossFadeAlpha(float alpha, float duration, bool ignoreTimeScale) { }
 	}
 
 	public class Text : Graphic
@@ -49,7 +44,6 @@ namespace UnityEngine.UI
 	{
 		public class SubmitEvent : UnityEvent<string> { }
 
-		public string text = "";
 		public SubmitEvent onEndEdit = new SubmitEvent();
 	}
 }
