@@ -50,6 +50,15 @@ public abstract class HostTest
         return go;
     }
 
+    // Asserts that the level is asked for about the given number of seconds from now, not before.
+    protected static void LevelAskedAfter(float seconds, string level)
+    {
+        Host.Run(seconds - 0.15f);
+        Assert.Null(Host.loadedLevel);
+        Host.Run(0.3f);
+        Assert.Equal(level, Host.loadedLevel);
+    }
+
     protected static void ClickCentre()
     {
         Scene.Click(Scene.ScreenCentre);

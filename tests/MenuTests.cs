@@ -306,10 +306,7 @@ public class MenuTests : HostTest
     public void CountdownStartsTheMainLevelAfter24Seconds()
     {
         Scene.Add<Countdown>("Countdown");
-        Host.Run(23.9f);
-        Assert.Null(Host.loadedLevel);
-        Host.Run(0.2f);
-        Assert.Equal("Mainlevel", Host.loadedLevel);
+        LevelAskedAfter(24f, "Mainlevel");
     }
 
     [Fact]
@@ -349,10 +346,7 @@ public class MenuTests : HostTest
         Host.Run(33.1f);
         Assert.False(fuelText.enabled);
         Assert.True(overText.enabled);
-        Host.Run(7.7f);
-        Assert.Null(Host.loadedLevel);
-        Host.Run(0.4f);
-        Assert.Equal("Menue", Host.loadedLevel);
+        LevelAskedAfter(8f, "Menue");
     }
 
     [Fact]

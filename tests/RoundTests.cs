@@ -408,10 +408,7 @@ public class RoundTests : HostTest
         Assert.Equal(new Vector3(-12, 0, 0), GameObject.FindGameObjectWithTag("Respawn").GetComponent<Rigidbody>().velocity);
         Assert.True(craft.GetComponent<Fanrotate>().enabled && craft.Cam1.activeSelf);
         Assert.False(craft.Cam2.activeSelf || craft.CANvas1.activeSelf || craft.GetComponent<Rigidbody>().isKinematic);
-        Host.Run(8.9f);
-        Assert.Null(Host.loadedLevel);
-        Host.Run(0.2f);
-        Assert.Equal("Menue", Host.loadedLevel);
+        LevelAskedAfter(9f, "Menue");
     }
 
     [Fact]
