@@ -352,9 +352,9 @@ public class MenuTests : HostTest
     [Fact]
     public void PopupsTypeTheirMessagesLetterByLetter()
     {
-        Text display = Scene.Text("DisplayText"), display2 = Scene.Text("DisplayText2"), drone = Scene.Text("Targetinformation");
-        var big = Scene.Add<TextPopUpBig>("Crawlspace", t => { t.Distext1 = display.gameObject; t.Distext2 = Scene.Text("Shadow").gameObject; });
-        var streak = Scene.Add<TextPopUpBig2>("DisplayText2", null, display2.gameObject);
+        Text display = Popups(), display2 = GameObject.Find("DisplayText2").GetComponent<Text>(), drone = Scene.Text("Targetinformation");
+        var big = GameObject.Find("Crawlspace").GetComponent<TextPopUpBig>();
+        var streak = display2.GetComponent<TextPopUpBig2>();
         var small = Scene.Add<TextPopUp>("Status", null, Scene.Text("Status").gameObject);
         var dronePopup = Scene.Add<DronePopuptext>("Targetinformation", null, drone.gameObject);
         Host.Frame();
@@ -377,8 +377,8 @@ public class MenuTests : HostTest
     [Fact]
     public void APopupLocksOutASecondMessageUntilItHasFaded()
     {
-        Text display = Scene.Text("DisplayText"), drone = Scene.Text("Targetinformation");
-        var big = Scene.Add<TextPopUpBig>("Crawlspace", t => { t.Distext1 = display.gameObject; t.Distext2 = Scene.Text("Shadow").gameObject; });
+        Text display = Popups(), drone = Scene.Text("Targetinformation");
+        var big = GameObject.Find("Crawlspace").GetComponent<TextPopUpBig>();
         var dronePopup = Scene.Add<DronePopuptext>("Targetinformation", null, drone.gameObject);
         Host.Frame();
         big.hit11();
