@@ -101,6 +101,7 @@ public class moveforward : MonoBehaviour {
 			gameObject.GetComponent<TrailRenderer> ().enabled = true;
 			Pointcontrol.pointCount += 1;
 			Pointcontrol.pointCountBOMB += 1;
+			Pointcontrol.pointDoublekill += 1;
             StartCoroutine(Timer2());
 			off2 = false;
 		}
@@ -110,6 +111,7 @@ public class moveforward : MonoBehaviour {
 			// FromToRotation from up to up is the identity, so the effect spawns unrotated.
 			Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Pointcontrol.pointCountBOMB += 1;
+			Pointcontrol.pointDoublekill += 1;
 			Instantiate (Burn[Random.Range(0,Burn.Length)], gameObject.transform.position, randomRotation);
 			off2 = false;
             Destroy(gameObject); 
@@ -117,6 +119,7 @@ public class moveforward : MonoBehaviour {
 		if (off3 == true && other.gameObject.tag == "AAplane") {
 			Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Pointcontrol.pointCountBOMB += 1;
+			Pointcontrol.pointDoublekill += 1;
 			Instantiate(Explode1[Random.Range(0,Explode1.Length)], gameObject.transform.position, randomRotation);
 			off3 = false;
 			Destroy(gameObject);
@@ -124,6 +127,7 @@ public class moveforward : MonoBehaviour {
 		if (off5 == true && other.gameObject.tag == "IronCannon") {
 			Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Pointcontrol.pointCountBOMB += 1;
+			Pointcontrol.pointDoublekill += 1;
 			Instantiate(Explode2iron[Random.Range(0,Explode2iron.Length)], gameObject.transform.position, randomRotation);
 			off5 = false;
 			Destroy(gameObject);
@@ -131,6 +135,7 @@ public class moveforward : MonoBehaviour {
 		// Unlike the other hazards, the acid effect takes the figure's own rotation.
 		if (off6 == true && other.gameObject.tag == "Acid") {
 			Pointcontrol.pointCountBOMB += 1;
+			Pointcontrol.pointDoublekill += 1;
 			Instantiate(Explode3acid[Random.Range(0,Explode3acid.Length)], gameObject.transform.position, gameObject.transform.rotation);
 			off6 = false;
 			Destroy(gameObject);

@@ -28,6 +28,17 @@ public abstract class HostTest
         return Scene.Object(tag, tag);
     }
 
+    // A walking figure, as the spawners make them.
+    protected static moveforward Figure()
+    {
+        GameObject figure = Scene.Object("Figure");
+        figure.AddComponent<Rigidbody>();
+        figure.AddComponent<Animator>();
+        var trail = figure.AddComponent<TrailRenderer>();
+        trail.enabled = false;
+        return Scene.Add<moveforward>("Figure", f => { f.walkingman = true; f.emit2 = trail; }, figure);
+    }
+
     protected static int Count(string tag)
     {
         return GameObject.FindGameObjectsWithTag(tag).Length;

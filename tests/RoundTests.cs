@@ -130,16 +130,26 @@ public class RoundTests : HostTest
     {
         Popups();
         Round();
-        Pointcontrol.pointDoublekill = 5;
+        BlastFigures(5);
         Host.Run(1f);
-        Assert.Equal(4, Pointcontrol.pointCount);
+        Assert.Equal(9, Pointcontrol.pointCount);
         Assert.Equal("MULTI KILL", GameObject.Find("DisplayText2").GetComponent<Text>().text);
         Host.Run(3.1f);
         Assert.Equal(0, Pointcontrol.pointDoublekill);
 
-        Pointcontrol.pointDoublekill = 10;
+        BlastFigures(10);
         Host.Frame();
-        Assert.Equal(10, Pointcontrol.pointCount);
+        Assert.Equal(25, Pointcontrol.pointCount);
+    }
+
+    // Figures caught by one nuke blast between two frames.
+    static void BlastFigures(int count)
+    {
+        var figures = new moveforward[count];
+        for (int i = 0; i < count; i++) figures[i] = Figure();
+        Host.Frame();
+        GameObject blast = Tagged("Nukedamage");
+        foreach (moveforward figure in figures) Host.TriggerEnter(figure.gameObject, blast);
     }
 
     [Fact]

@@ -5,16 +5,6 @@ using Xunit;
 // Jobs 10, 11, 13 and 14: casualties and destruction, missions, enemy defences and spawns, world motion.
 public class WorldTests : HostTest
 {
-    static moveforward Figure()
-    {
-        GameObject figure = Scene.Object("Figure");
-        figure.AddComponent<Rigidbody>();
-        figure.AddComponent<Animator>();
-        var trail = figure.AddComponent<TrailRenderer>();
-        trail.enabled = false;
-        return Scene.Add<moveforward>("Figure", f => { f.walkingman = true; f.emit2 = trail; }, figure);
-    }
-
     [Fact]
     public void ANukeBlastCountsAFigureOnceAndRemovesItTenSecondsLater()
     {
@@ -49,6 +39,7 @@ public class WorldTests : HostTest
             Assert.NotNull(GameObject.Find(hazards[i, 1] + "(Clone)"));
         }
         Assert.Equal(4, Pointcontrol.pointCountBOMB);
+        Assert.Equal(4, Pointcontrol.pointDoublekill);
 
         moveforward fallen = Figure();
         Host.Frame();
