@@ -29,6 +29,7 @@ public class AddAmmo : MonoBehaviour {
                     AAAammo = PlayerPrefs.GetInt("AAAammo");
                     AAAammo += 4;
                     PlayerPrefs.SetInt("AAAammo", AAAammo);
+                    Pointcontrol.AAAammo += 4;
                     Destroy(hit.collider.gameObject);
                 }
         }

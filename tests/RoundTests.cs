@@ -323,13 +323,15 @@ public class RoundTests : HostTest
         Scene.Add<TextPopUpBig>("DisplayText", t => { t.Distext1 = display.gameObject; t.Distext2 = Scene.Text("Shadow").gameObject; }, display.gameObject);
         Scene.Add<AddAmmo>("AddAmmo");
         GameObject crate = UnderPointer("Crate", "ADAMMO");
-        PlayerPrefs.SetInt("AAAammo", 10);
-        Host.Frame();
+        Pointcontrol points = Round();
+        Host.Run(8f);
+        int ammo = Pointcontrol.AAAammo + 4;
         ClickCentre();
-        Assert.Equal(14, PlayerPrefs.GetInt("AAAammo"));
         Assert.True(crate == null);
         Host.Run(1f);
         Assert.Equal("AMMO COLLECTED", display.text);
+        Assert.Equal(ammo + " AAA", Shown(points.AAAreader));
+        Assert.Equal(ammo, PlayerPrefs.GetInt("AAAammo"));
 
         var bird = Scene.Add<FlamingoDie>("Flamingo", f => f.Feathers = Scene.Prefab("Feathers", "Finish"));
         UnderPointer("Crate", "CRATE");
