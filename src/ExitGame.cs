@@ -10,7 +10,7 @@ public class ExitGame : MonoBehaviour
 	
 	}
 	
-	void FixedUpdate()
+	void Update()
 	{
 		if(Input.GetKeyDown(KeyCode.Escape))
 		{

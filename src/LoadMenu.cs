@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class LoadMenu : MonoBehaviour {
 
-	void FixedUpdate () 
+	void Update () 
 	{
 		if (Input.GetKeyDown (KeyCode.Escape)) 
 		{

@@ -3,7 +3,7 @@ using UnityEngine;
 public class exitmenu : MonoBehaviour
 {
 
-    void FixedUpdate()
+    void Update()
     {
         if (Input.GetKeyDown(KeyCode.Escape))
         {

@@ -11,7 +11,7 @@ public class loadmenu2 : MonoBehaviour {
 	}
 	
 	// Update is called once per frame
-	void FixedUpdate () {
+	void Update () {
 		timer = timer - Time.deltaTime;
 		if (Input.GetKeyDown (KeyCode.Escape)) 
 		{

@@ -267,11 +267,12 @@ public class MenuTests : HostTest
         Assert.Equal("GO GO", second.text);
     }
 
+    // Runs frames half a physics step long, as a fast screen does, so some frames have no FixedUpdate.
     static string LevelAfter(System.Action input, float seconds = 0.02f)
     {
         Host.Frame();
         input();
-        Host.Run(seconds);
+        Host.Run(seconds, 0.01f);
         string level = Host.loadedLevel;
         Host.Reset();
         return level;
@@ -294,6 +295,8 @@ public class MenuTests : HostTest
         Assert.Null(LevelAfter(() => { }, 11.9f));
         Scene.Add<loadmenu2>("Credits");
         Assert.Equal("Menue", LevelAfter(() => { }, 12.1f));
+        Scene.Add<loadmenu2>("Credits");
+        Assert.Equal("Menue", LevelAfter(() => Host.PressKey(KeyCode.Escape)));
         Scene.Add<clickScreenRestart>("Restart");
         Assert.Equal("Mainlevel", LevelAfter(ClickCentre));
         Scene.Camera();
