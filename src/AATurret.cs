@@ -20,7 +20,7 @@ public class AATurret : MonoBehaviour {
             aimpan.LookAt(myTargetAA);
             aimpan.eulerAngles = new Vector3(0, aimpan.eulerAngles.y, 0);
             basepan.rotation = Quaternion.Lerp(basepan.rotation, aimpan.rotation, Time.deltaTime * turnspeed);
-            basetilt.rotation = Quaternion.Lerp(basetilt.rotation, basetilt.rotation, Time.deltaTime * turnspeed);
+            basetilt.rotation = Quaternion.Lerp(basetilt.rotation, aimtilt.rotation, Time.deltaTime * turnspeed);
             aimtilt.LookAt(myTargetAA);
         }
 

@@ -324,6 +324,7 @@ public class WorldTests : HostTest
         Host.Run(0.1f);
         Assert.Equal(Vector3.right, turret.aimtilt.rotation * Vector3.forward);
         Assert.Equal(90f, turret.basepan.eulerAngles.y, 1);
+        Assert.Equal(Vector3.right, turret.basetilt.rotation * Vector3.forward);
         Assert.Equal(Vector3.up, ship.aimtilt.rotation * Vector3.forward);
 
         Host.TriggerExit(turret.gameObject, enemy);
