@@ -8,8 +8,8 @@ using System.Collections;
 public class FadeOut : MonoBehaviour {
 	public float FadeTime = 22f;
 
-	// Update is called once per frame
-	void Update () 
+	// Starts the fade once, when the object first runs
+	void Start () 
 	{
 	StartCoroutine(FadeTo(0.0f, FadeTime));
 		

@@ -504,7 +504,9 @@ public class WorldTests : HostTest
     {
         var smoke = Scene.Add<FadeOut>("Smoke", f => f.FadeTime = 1f);
         smoke.gameObject.AddComponent<MeshRenderer>().material.color = new Color(0.2f, 0.2f, 0.2f, 1f);
-        Host.Run(2f);
+        Host.Run(0.5f);
+        Assert.InRange(smoke.GetComponent<Renderer>().material.color.a, 0.45f, 0.55f);
+        Host.Run(1.5f);
         Color color = smoke.GetComponent<Renderer>().material.color;
         Assert.InRange(color.a, 0f, 0.5f);
         Assert.Equal(1f, color.r);
