@@ -34,7 +34,7 @@ public class Walldestroy : MonoBehaviour
         }
         if (particaltrigger)
         {
-            if (other2.gameObject.tag == "NukeDamage" && off3 == true)
+            if (other2.gameObject.tag == "Nukedamage" && off3 == true)
             {
                 Quaternion rotationNuke = Quaternion.FromToRotation(Vector3.up, Vector3.up);
                 Instantiate(Wall[Random.Range(0, Wall.Length)], gameObject.transform.position, rotationNuke);

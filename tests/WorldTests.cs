@@ -139,6 +139,7 @@ public class WorldTests : HostTest
     public void DestructionScriptsSpawnTheirEffectsAndRemoveTheirObjects()
     {
         var wall = Scene.Add<Walldestroy>("Wall");
+        var blastWall = Scene.Add<Walldestroy>("Wall", w => w.particaltrigger = true);
         var tank = Scene.Add<TankDestroy>("Tank");
         var fuelTank = Scene.Add<fueltankExp>("FuelTank");
         var fire = Scene.Add<FuelFire>("Fire");
@@ -151,6 +152,7 @@ public class WorldTests : HostTest
         GameObject ground = Tagged("Ground"), leak = Tagged("GasLeak");
         Host.CollisionEnter(wall.gameObject, ground, Vector3.zero, Vector3.up);
         Host.TriggerEnter(tank.gameObject, Tagged("Nukedamage"));
+        Host.TriggerEnter(blastWall.gameObject, Tagged("Nukedamage"));
         for (int i = 0; i < 3; i++) Host.TriggerEnter(fuelTank.gameObject, leak);
         Host.Frame();
         Assert.False(fuelTank == null);
@@ -162,7 +164,7 @@ public class WorldTests : HostTest
         Host.CollisionEnter(bullet.gameObject, ground, Vector3.zero, Vector3.up);
         Host.Run(0.1f);
 
-        Assert.True(wall == null && tank == null && fuelTank == null && fire == null && bug == null && shell == null && crash == null);
+        Assert.True(wall == null && blastWall == null && tank == null && fuelTank == null && fire == null && bug == null && shell == null && crash == null);
         Assert.NotNull(GameObject.Find("Wall(Clone)"));
         Assert.NotNull(GameObject.Find("Explode1(Clone)"));
         Assert.NotNull(GameObject.Find("FuelFire(Clone)"));
