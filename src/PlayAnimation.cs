@@ -57,6 +57,7 @@ public class PlayAnimation : MonoBehaviour {
                     if (!onoff2)
                     {
                         Upgrade11.Play("MenuCamAni3");
+                        StopAllCoroutines();
                         GunMenu.SetActive(false);
                         onoff33 = !onoff33;
                         EnterName.SetActive(false);

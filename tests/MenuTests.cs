@@ -198,6 +198,13 @@ public class MenuTests : HostTest
         Host.Run(2f);
         Assert.True(menu.GunMenu.activeSelf && menu.EnterName.activeSelf);
         Assert.Equal("FILEclose", file1.lastPlayed);
+        ClickCentre();
+        Assert.False(menu.GunMenu.activeSelf || menu.EnterName.activeSelf);
+        ClickCentre();
+        Host.Run(1f);
+        ClickCentre();
+        Host.Run(2f);
+        Assert.False(menu.GunMenu.activeSelf || menu.EnterName.activeSelf);
 
         menu.OpenWeapons2();
         Assert.Equal("WeaponsIn", weapons2.lastPlayed);

@@ -234,6 +234,11 @@ namespace UnityEngine
 		{
 			return StartCoroutine((IEnumerator)Host.Call(this, methodName, null));
 		}
+
+		public void StopAllCoroutines()
+		{
+			foreach (Coroutine c in Host.coroutines) c.finished |= c.owner == this;
+		}
 	}
 
 	public class YieldInstruction { }
