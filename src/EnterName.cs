@@ -1,9 +1,9 @@
 /*
  * Keeps a name entry field in step with the name saved under "Player name". Start sets the time
- * scale and reads the saved name. Every frame, Update copies that start-up name to "NameStay" when
- * it differs from the latest value. It then reloads the name into the "Placeholder" text, shows
- * "Enter Name" when nothing is saved, and registers ValueChangeCheck on the input field's
- * end-of-edit event. When editing ends, ValueChangeCheck saves the typed name and sets every saved
+ * scale, reads the saved name and registers ValueChangeCheck on the input field's end-of-edit
+ * event. Every frame, Update copies that start-up name to "NameStay" when it differs from the
+ * latest value. It then reloads the name into the "Placeholder" text and shows "Enter Name" when
+ * nothing is saved. When editing ends, ValueChangeCheck saves the typed name and sets every saved
  * score key to zero for it.
  */
 using UnityEngine;
@@ -39,6 +39,7 @@ public class EnterName : MonoBehaviour
 		// left set.
 		Time.timeScale = 1;
 		username2 = PlayerPrefs.GetString("Player name");
+		Playername35.onEndEdit.AddListener(delegate {ValueChangeCheck();});
 	}
 	// Update is called once per frame
 	void Update () 
@@ -61,7 +62,6 @@ public class EnterName : MonoBehaviour
 		Playername1 = GameObject.Find("Placeholder");
 		Playername1.GetComponent<Text>().text = username; //this puts whatever is in username onto the txt field so we can see what we type. 
 		
-		Playername35.onEndEdit.AddListener(delegate {ValueChangeCheck();});
 		
 		// GetString returns an empty string for a missing key, so a fresh install shows the prompt
 		// instead of a blank field.
