@@ -22,7 +22,7 @@ public class PlaneCrash : MonoBehaviour {
         {
             {
                 ContactPoint contact = other.contacts[0];
-                Quaternion rot = Quaternion.FromToRotation(Vector3.zero, contact.normal);
+                Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
                 Vector3 pos = contact.point;
                 Instantiate(Explosion2, pos, rot);
                 Vector3 lookPos = new Vector3(-190f, -280f, -20f);

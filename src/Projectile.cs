@@ -25,7 +25,7 @@ public class Projectile : MonoBehaviour
         {
             gameObject.GetComponent<Collider>().enabled = false;
             ContactPoint contact = other.contacts[0];
-            Quaternion rot = Quaternion.FromToRotation(Vector3.zero, contact.normal);
+            Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
             Vector3 pos = contact.point;
             Instantiate(Explosion, pos, rot);
             Instantiate(Explosion2, pos, rot);
@@ -37,7 +37,7 @@ public class Projectile : MonoBehaviour
         {
             gameObject.GetComponent<Collider>().enabled = false;
             ContactPoint contact = other.contacts[0];
-            Quaternion rot = Quaternion.FromToRotation(Vector3.zero, contact.normal);
+            Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
             Vector3 pos = contact.point;
             Instantiate(TerrainExp, pos, rot);
             Instantiate(TerrainExp2, pos, rot);
@@ -47,7 +47,7 @@ public class Projectile : MonoBehaviour
         {
             gameObject.GetComponent<Collider>().enabled = false;
             ContactPoint contact = other.contacts[0];
-            Quaternion rot = Quaternion.FromToRotation(Vector3.zero, contact.normal);
+            Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
             Vector3 pos = contact.point;
             Instantiate(BrickExp1, pos, rot);
             Instantiate(BrickExp2, pos, rot);
@@ -58,7 +58,7 @@ public class Projectile : MonoBehaviour
         {
             gameObject.GetComponent<Collider>().enabled = false;
             ContactPoint contact = other.contacts[0];
-            Quaternion rot = Quaternion.FromToRotation(Vector3.zero, contact.normal);
+            Quaternion rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
             Vector3 pos = contact.point;
             Instantiate(Glassbreak1, pos, rot);
             Destroy(gameObject, 2);
