@@ -16,7 +16,7 @@ public class DeleteObjTimerSpawn : MonoBehaviour {
 		timerss -= Time.deltaTime;
 		if (timerss < 0)
 		{
-			Instantiate(AntMainDie[Random.Range(0, AntMainDie.Length)], gameObject.transform.position, Quaternion.Euler(new Vector3(gameObject.transform.rotation.x, 0, gameObject.transform.rotation.z)));
+			Instantiate(AntMainDie[Random.Range(0, AntMainDie.Length)], gameObject.transform.position, Quaternion.Euler(new Vector3(gameObject.transform.eulerAngles.x, 0, gameObject.transform.eulerAngles.z)));
 			//spawns bird rocket upwars
 			Destroy(gameObject);
 		}
