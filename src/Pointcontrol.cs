@@ -1435,6 +1435,7 @@ public class Pointcontrol : MonoBehaviour
             if (AwardScore2 == 2)
             {
                 WaspAward10.SetActive(true);
+                WaspAwardDanger.SetActive(true);
             }
 
             //DEAD
@@ -1639,6 +1640,8 @@ public class Pointcontrol : MonoBehaviour
             SCORE3000Award7.SetActive(false);
             SCORE3000Award8.SetActive(false);
             SCORE3000Award9.SetActive(false);
+            SCORE3000Award10.SetActive(false);
+            SCORE3000Award11.SetActive(false);
 
             savereward = false;
         }
