@@ -17,9 +17,9 @@ public class TextPopUp : MonoBehaviour
 
     public void Popup()
     {
-        GetComponent<Text>().text = string.Empty;
         if (ShowText == true)
         {
+            GetComponent<Text>().text = string.Empty;
             string[] tempString;
             tempString = new string[13];
             tempString[0] = "Turret Destroyed";
@@ -40,9 +40,9 @@ public class TextPopUp : MonoBehaviour
     }
     public void Popupcratethurmite()
     {
-        GetComponent<Text>().text = string.Empty;
         if (ShowText == true)
         {
+            GetComponent<Text>().text = string.Empty;
             string[] tempString;
             tempString = new string[9];
             tempString[0] = "Thermite shells collected";
