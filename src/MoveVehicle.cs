@@ -38,7 +38,7 @@ public class MoveVehicle : MonoBehaviour {
 	void Update () 
 	{
 		timerss2 -= Time.deltaTime;
-		if (Vehicle && timerss2 <0) 
+		if ((Vehicle || CopCar) && timerss2 <0) 
 		{
 			turn = true;
 			timerss2 = 18;//18 is exactally after the time until carll reach wall which is 6 metres
