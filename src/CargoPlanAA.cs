@@ -124,7 +124,7 @@ public class CargoPlanAA :MonoBehaviour {
 	private void Fire()
 	{
 		
-		Rigidbody instantiatedProjectile = Instantiate(projectile[Random.Range(0, projectile.Length)],transform.position,transform.rotation)as Rigidbody;
+		Rigidbody instantiatedProjectile = Instantiate(projectile[Random.Range(0, projectile.Length)],transform.position,transform.rotation);
 		instantiatedProjectile.velocity = transform.TransformDirection(Vector3.forward * projectileSpeed);
 		timer = 0;
 		Pointcontrol.AAAammo --;

@@ -42,9 +42,9 @@ public class CargoPlanAAFIRE : MonoBehaviour {
 	private void Fire()
 	{
 		//raws emptyshell and gun will fire.
-		Rigidbody Cassing = Instantiate(emptyshell, shellcasepos.position,shellcasepos.rotation)as Rigidbody;
+		Rigidbody Cassing = Instantiate(emptyshell, shellcasepos.position,shellcasepos.rotation);
 		Cassing.velocity = transform.TransformDirection(Vector3.right * emptyshellspeed);
-		Rigidbody instantiatedProjectile = Instantiate(projectile,transform.position,transform.rotation)as Rigidbody;
+		Rigidbody instantiatedProjectile = Instantiate(projectile,transform.position,transform.rotation);
 		instantiatedProjectile.velocity = transform.TransformDirection(Vector3.forward * projectileSpeed);
 		timer = 0;
 		

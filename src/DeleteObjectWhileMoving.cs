@@ -34,17 +34,17 @@ public class DeleteObjectWhileMoving : MonoBehaviour {
 			//spawn plane fragments.
 			Rigidbody instantiatedProjectile3;
 			Quaternion rot = Quaternion.FromToRotation( Vector3.zero, Vector3.zero);
-			instantiatedProjectile3 = Instantiate(Srapnal,transform.position,rot)as Rigidbody;
+			instantiatedProjectile3 = Instantiate(Srapnal,transform.position,rot);
 			instantiatedProjectile3.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 			
 			Rigidbody instantiatedProjectile5;
 			Quaternion rot2 = Quaternion.FromToRotation( Vector3.zero, Vector3.zero);
-			instantiatedProjectile5 = Instantiate(Srapnal2,transform.position,rot2)as Rigidbody;
+			instantiatedProjectile5 = Instantiate(Srapnal2,transform.position,rot2);
 			instantiatedProjectile5.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 			
 			
 			Rigidbody instantiatedProjectile12;
-			instantiatedProjectile12 = Instantiate(Explode,transform.position,transform.rotation)as Rigidbody;
+			instantiatedProjectile12 = Instantiate(Explode,transform.position,transform.rotation);
 			instantiatedProjectile12.velocity = transform.TransformDirection(Vector3.right * humanSpeed);
 			Debug.Log ("plane destroyed");
 			if(Fueltank)
@@ -65,17 +65,17 @@ public class DeleteObjectWhileMoving : MonoBehaviour {
 			//spawn fragments.
 
 			Rigidbody instantiatedProjectile4;
-			instantiatedProjectile4 = Instantiate(Srapnal,transform.position,transform.rotation)as Rigidbody;
+			instantiatedProjectile4 = Instantiate(Srapnal,transform.position,transform.rotation);
 			instantiatedProjectile4.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 
 			Rigidbody instantiatedProjectile56;
-			instantiatedProjectile56 = Instantiate(Explode,transform.position,transform.rotation)as Rigidbody;
+			instantiatedProjectile56 = Instantiate(Explode,transform.position,transform.rotation);
 			instantiatedProjectile56.velocity = transform.TransformDirection(Vector3.right * humanSpeed);
 
 			Debug.Log ("plane destroyed");
 			Rigidbody instantiatedProjectile3;
 			Quaternion rot = Quaternion.FromToRotation( Vector3.zero, Vector3.zero);
-			instantiatedProjectile3 = Instantiate(Srapnal2,transform.position,rot)as Rigidbody;
+			instantiatedProjectile3 = Instantiate(Srapnal2,transform.position,rot);
 			instantiatedProjectile3.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 		}
 

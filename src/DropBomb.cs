@@ -96,7 +96,7 @@ public class DropBomb : MonoBehaviour
 				// flag.
 				if (NukeARMED && Pointcontrol.Crackerammo > 0  ) 
 		{
-			Rigidbody Bombs = Instantiate (Nuke[Random.Range(0,Nuke.Length)],gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+			Rigidbody Bombs = Instantiate (Nuke[Random.Range(0,Nuke.Length)],gameObject.transform.position, gameObject.transform.rotation);
 			 
 			// Copying the parent's velocity makes the drop keep the plane's motion instead of
 			// starting from rest.
@@ -118,7 +118,7 @@ public class DropBomb : MonoBehaviour
 		
 		if (BombARMED && Pointcontrol.BearTrapammo > 0 )
 		{
-			Rigidbody Bombs = Instantiate (Bomb[Random.Range(0,Bomb.Length)],gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+			Rigidbody Bombs = Instantiate (Bomb[Random.Range(0,Bomb.Length)],gameObject.transform.position, gameObject.transform.rotation);
 			Bombs.GetComponent<Rigidbody>().velocity = transform.GetComponentInParent<Rigidbody>().velocity;
 			Pointcontrol.BearTrapammo-- ;
 		}
@@ -129,7 +129,7 @@ public class DropBomb : MonoBehaviour
 	{
 		if (Pointcontrol.Magammo > 0 )
 		{
-			Rigidbody SkyDivers1 = Instantiate(SkyDiver[Random.Range(0,SkyDiver.Length)], gameObject.transform.position,gameObject.transform.rotation) as Rigidbody;
+			Rigidbody SkyDivers1 = Instantiate(SkyDiver[Random.Range(0,SkyDiver.Length)], gameObject.transform.position,gameObject.transform.rotation);
 			Pointcontrol.Magammo-- ;
 		}
 	}
@@ -138,7 +138,7 @@ public class DropBomb : MonoBehaviour
 	{
 		if (Pointcontrol.Magammo1 > 0) 
 		{
-			Rigidbody SkyDivers1 = Instantiate(SkyDiverMedic[Random.Range(0,SkyDiverMedic.Length)], gameObject.transform.position,gameObject.transform.rotation) as Rigidbody;
+			Rigidbody SkyDivers1 = Instantiate(SkyDiverMedic[Random.Range(0,SkyDiverMedic.Length)], gameObject.transform.position,gameObject.transform.rotation);
 			Pointcontrol.Magammo1-- ;
 		}
 	}

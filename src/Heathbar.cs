@@ -218,7 +218,7 @@ public class Heathbar : MonoBehaviour
             // here; onoff6 keeps the crash to a single run.
             if (onoff6 && curHealth <= 0)
             {
-                Rigidbody SpawnedBreak = Instantiate(PlaneCrash[UnityEngine.Random.Range(0, PlaneCrash.Length)], gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+                Rigidbody SpawnedBreak = Instantiate(PlaneCrash[UnityEngine.Random.Range(0, PlaneCrash.Length)], gameObject.transform.position, gameObject.transform.rotation);
                 // The wreck takes the velocity of the nearest Rigidbody up the hierarchy from this
                 // object, so it carries on along the craft's path.
                 SpawnedBreak.GetComponent<Rigidbody>().velocity = transform.GetComponentInParent<Rigidbody>().velocity;

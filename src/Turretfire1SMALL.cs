@@ -47,7 +47,7 @@ public class Turretfire1SMALL : MonoBehaviour
     }
     void Fire()
     {
-        GameObject particle = (GameObject)Instantiate(particlePrefab, transform.position, transform.rotation);
+        GameObject particle = Instantiate(particlePrefab, transform.position, transform.rotation);
         Destroy(particle, 5.0f);
         Rigidbody clonecase = Instantiate(emptyshell, shellcasepos.position, shellcasepos.rotation);
         clonecase.velocity = transform.TransformDirection(Vector3.right * emptyshellspeed);
