@@ -23,7 +23,7 @@ public class AddAmmo : MonoBehaviour {
             if (hit.collider.tag == "ADAMMO")
                 {
                     Quaternion rot = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-                    GameObject newEnemy = Instantiate(AmmoPlus[Random.Range(0, AmmoPlus.Length)], hit.collider.gameObject.transform.position, rot);
+                    Instantiate(AmmoPlus[Random.Range(0, AmmoPlus.Length)], hit.collider.gameObject.transform.position, rot);
                     popup = GameObject.Find("DisplayText");
                     popup.GetComponent<TextPopUpBig>().ADAMMO();               
                     AAAammo = PlayerPrefs.GetInt("AAAammo");

@@ -43,7 +43,7 @@ public class Coincontrol : MonoBehaviour{
 
 		
 	
-		string coinCountString = string.Empty + coinCount.ToString();
+		string coinCountString = coinCount.ToString();
 		CoinCountText.GetComponent<Text> ().text = coinCountString;
 
 

@@ -129,7 +129,7 @@ public class DropBomb : MonoBehaviour
 	{
 		if (Pointcontrol.Magammo > 0 )
 		{
-			Rigidbody SkyDivers1 = Instantiate(SkyDiver[Random.Range(0,SkyDiver.Length)], gameObject.transform.position,gameObject.transform.rotation);
+			Instantiate(SkyDiver[Random.Range(0,SkyDiver.Length)], gameObject.transform.position,gameObject.transform.rotation);
 			Pointcontrol.Magammo-- ;
 		}
 	}
@@ -138,7 +138,7 @@ public class DropBomb : MonoBehaviour
 	{
 		if (Pointcontrol.Magammo1 > 0) 
 		{
-			Rigidbody SkyDivers1 = Instantiate(SkyDiverMedic[Random.Range(0,SkyDiverMedic.Length)], gameObject.transform.position,gameObject.transform.rotation);
+			Instantiate(SkyDiverMedic[Random.Range(0,SkyDiverMedic.Length)], gameObject.transform.position,gameObject.transform.rotation);
 			Pointcontrol.Magammo1-- ;
 		}
 	}

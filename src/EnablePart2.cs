@@ -12,7 +12,7 @@ public class EnablePart2 : MonoBehaviour
 	GameObject enablesomething;
 	void Start()
 	{
-		enablesomething = this.gameObject.gameObject;
+		enablesomething = gameObject;
 		enablesomething.GetComponent<BoxCollider>().enabled = false;
 		enablesomething.GetComponent<Image>().enabled = false;
 		StartCoroutine(Timer());

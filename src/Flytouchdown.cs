@@ -15,8 +15,8 @@ public class Flytouchdown : MonoBehaviour
 		{
 			Debug.Log("WE HAVE TDown");
 			Quaternion f = Quaternion.LookRotation(Vector3.forward);
-			var FlyDown = Instantiate(FlyTouchdown[ Random.Range(0, FlyTouchdown.Length)],transform.position ,transform.rotation);
-			var EggDrop = Instantiate(LayEgg[ Random.Range(0, LayEgg.Length)],transform.position ,f);
+			Instantiate(FlyTouchdown[ Random.Range(0, FlyTouchdown.Length)],transform.position ,transform.rotation);
+			Instantiate(LayEgg[ Random.Range(0, LayEgg.Length)],transform.position ,f);
 			Destroy(this.gameObject);
 		}
 	}

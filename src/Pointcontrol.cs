@@ -502,10 +502,10 @@ public class Pointcontrol : MonoBehaviour
             var SkyMed1 = " " + Magammo1;
             SkyMed.GetComponent<Text>().text = SkyMed1;
 
-            var AAA = string.Empty + AAAammo + " AAA";
+            var AAA = AAAammo + " AAA";
             AAAreader.GetComponent<Text>().text = AAA;
 
-            var SIDEnuke1 = string.Empty + Crackerammo;
+            var SIDEnuke1 = Crackerammo.ToString();
             SIDEnuke.GetComponent<Text>().text = SIDEnuke1;
 
             var IronCannonL = " " + IronCannon;
@@ -517,7 +517,7 @@ public class Pointcontrol : MonoBehaviour
             var MOAB1 = " " + MOAB;
             MOABText.GetComponent<Text>().text = MOAB1;
 
-            var Civ = string.Empty + pointCount + " Civ" +  "\n" + pointCount1 + " Doctor"  + "\n" +
+            var Civ = pointCount + " Civ" +  "\n" + pointCount1 + " Doctor"  + "\n" +
                       pointCount2 + " Teacher"  + "\n" + pointCount3 + " Scientist" + "\n" + pointCount4 +
                       " Taxidriver" + "\n" + pointCount5 + " Accountants" + "\n" + pointCount6 + " Lawyer" +
                       "\n" + pointCount8 + " Homeless man" + "\n" + pointCount9 + " Engineer" + "\n" + pointCount10 +

@@ -14,9 +14,8 @@ public class Typeouttext : MonoBehaviour
 	{
 		string message1 = GetComponent<Text>().text;
 		GetComponent<Text>().text = string.Empty;
-		var fullMessage = message1;
 		// For example, a 20-character message finishes after about 20 × 0.05 = 1 second.
-		StartCoroutine(Showtext(fullMessage, 0.5f, 0.05f));
+		StartCoroutine(Showtext(message1, 0.5f, 0.05f));
 	}
 	
 	IEnumerator Showtext( string message1, float delay, float letterPause)

@@ -14,8 +14,7 @@ public class Typeouttext2 : MonoBehaviour
         type = false;
         string message = GetComponent<Text>().text;
         GetComponent<Text>().text = string.Empty;
-        string tex = message;
-            StartCoroutine(Showtext(tex, 0.5F, 0.005f));
+        StartCoroutine(Showtext(message, 0.5F, 0.005f));
     }
 
     // Update is called once per frame
