@@ -29,9 +29,9 @@ public class FlamingoDie : MonoBehaviour
 				hit.collider.tag = ("Untagged");
 				Pointcontrol.pointCount += 1;   
 				// Rotating up onto up gives the identity, so the feathers spawn unrotated.
-				Quaternion Ang5 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+				Quaternion featherRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 				
-				Instantiate (Feathers, hit.point, Ang5);
+				Instantiate (Feathers, hit.point, featherRotation);
 				Destroy (hit.collider.gameObject);
 			}
 		}
@@ -45,8 +45,8 @@ public class FlamingoDie : MonoBehaviour
 				// Destroy is deferred to the end of the frame, so the feathers below still spawn
 				// at this position.
 				Destroy(this.gameObject , 0.0f);
-				Quaternion Ang5 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-				Instantiate (Feathers, transform.position, Ang5);
+				Quaternion featherRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+				Instantiate (Feathers, transform.position, featherRotation);
 		}
 	}
 

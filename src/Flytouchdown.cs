@@ -14,9 +14,9 @@ public class Flytouchdown : MonoBehaviour
 		if (other.GetComponent<Collider>().tag == "Ground")
 		{
 			Debug.Log("WE HAVE TDown");
-			Quaternion f = Quaternion.LookRotation(Vector3.forward);
+			Quaternion eggRotation = Quaternion.LookRotation(Vector3.forward);
 			Instantiate(FlyTouchdown[ Random.Range(0, FlyTouchdown.Length)],transform.position ,transform.rotation);
-			Instantiate(LayEgg[ Random.Range(0, LayEgg.Length)],transform.position ,f);
+			Instantiate(LayEgg[ Random.Range(0, LayEgg.Length)],transform.position ,eggRotation);
 			Destroy(this.gameObject);
 		}
 	}

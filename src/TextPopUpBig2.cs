@@ -11,8 +11,8 @@ public class TextPopUpBig2 : MonoBehaviour {
 
     void Start()
     {
-        var Foam = GameObject.Find("DisplayText2");
-        anim = Foam.GetComponent<Animator>();
+        var DisplayText2 = GameObject.Find("DisplayText2");
+        anim = DisplayText2.GetComponent<Animator>();
     }
 
     public void MultiKill()

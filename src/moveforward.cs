@@ -109,26 +109,26 @@ public class moveforward : MonoBehaviour {
         // destroyed here.
         if (off2 == true && other.gameObject.tag == "Totaldestroy") {
 			// FromToRotation from up to up is the identity, so the effect spawns unrotated.
-			Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+			Quaternion noRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Pointcontrol.pointCountBOMB += 1;
 			Pointcontrol.pointDoublekill += 1;
-			Instantiate (Burn[Random.Range(0,Burn.Length)], gameObject.transform.position, randomRotation);
+			Instantiate (Burn[Random.Range(0,Burn.Length)], gameObject.transform.position, noRotation);
 			off2 = false;
             Destroy(gameObject); 
 		}
 		if (off3 == true && other.gameObject.tag == "AAplane") {
-			Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+			Quaternion noRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Pointcontrol.pointCountBOMB += 1;
 			Pointcontrol.pointDoublekill += 1;
-			Instantiate(Explode1[Random.Range(0,Explode1.Length)], gameObject.transform.position, randomRotation);
+			Instantiate(Explode1[Random.Range(0,Explode1.Length)], gameObject.transform.position, noRotation);
 			off3 = false;
 			Destroy(gameObject);
 		}
 		if (off5 == true && other.gameObject.tag == "IronCannon") {
-			Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+			Quaternion noRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Pointcontrol.pointCountBOMB += 1;
 			Pointcontrol.pointDoublekill += 1;
-			Instantiate(Explode2iron[Random.Range(0,Explode2iron.Length)], gameObject.transform.position, randomRotation);
+			Instantiate(Explode2iron[Random.Range(0,Explode2iron.Length)], gameObject.transform.position, noRotation);
 			off5 = false;
 			Destroy(gameObject);
 		}
@@ -188,10 +188,10 @@ public class moveforward : MonoBehaviour {
 		// Five seconds into dying, a first effect spawns at the figure's current position, a
 		// second follows one second later, and then the figure is removed.
 		yield return new WaitForSeconds(5f);
-		Quaternion randomRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-		Instantiate(CemExplode[Random.Range(0,CemExplode.Length)], gameObject.transform.position, randomRotation);
+		Quaternion noRotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+		Instantiate(CemExplode[Random.Range(0,CemExplode.Length)], gameObject.transform.position, noRotation);
 		yield return new WaitForSeconds(1f);
-		Instantiate(CemExplode[Random.Range(0,CemExplode.Length)], gameObject.transform.position, randomRotation);
+		Instantiate(CemExplode[Random.Range(0,CemExplode.Length)], gameObject.transform.position, noRotation);
 		Destroy(gameObject);
 
 
