@@ -40,7 +40,7 @@ public class TurretfireAAAShip : MonoBehaviour
     }
     void Fire()
     {
-        if (mytargetscud = mytargetscud)
+        if (mytargetscud)
         {
             Rigidbody clone = Instantiate(projectile, transform.position, transform.rotation);
             clone.velocity = transform.TransformDirection(Vector3.forward * projectileSpeed);
